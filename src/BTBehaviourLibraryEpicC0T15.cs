@@ -1,0 +1,86 @@
+using Behave.Runtime;
+
+public class BTBehaviourLibraryEpicC0T15 : BTBehaviourLibraryEpicC0
+{
+    internal BTBehaviourLibraryEpicC0T15(IAgent agent) : base(agent)
+    {
+        ref1 = BLBehaviourLibraryEpic.InstantiateTree(BLBehaviourLibraryEpic.TreeType.EPIC_ShivaSpecialAttack, agent);
+        ref2 = BLBehaviourLibraryEpic.InstantiateTree(BLBehaviourLibraryEpic.TreeType.EPIC_ShivaAttack, agent);
+    }
+
+    public override string Name
+    {
+        get { return "EPIC.ShivaChooseAttack"; }
+    }
+
+    //Priority
+    private bool init0 = true;
+    private int idx0 = 0;
+    private bool rst0;
+    protected override BehaveResult Tick0(IAgent agent, Tree sender, object data)
+    {
+        rst0 = true;
+        if (init0)
+        {
+            switch ((BLBehaviourLibraryEpic.PriorityType)agent.SelectTopPriority(sender, new int[] { 0, 2 }))
+            {
+                case BLBehaviourLibraryEpic.PriorityType.PriorityOutput1: idx0 = 1; break;
+                case BLBehaviourLibraryEpic.PriorityType.PriorityOutput2: idx0 = 2; break;
+                default: return BehaveResult.Failure;
+            }
+        }
+        BehaveResult r = BehaveResult.Failure;
+        switch (idx0)
+        {
+            case 1: r = Tick1(agent, sender, data); break; //Reference EPIC.ShivaSpecialAttack
+            case 2: r = Tick2(agent, sender, data); break; //Reference EPIC.ShivaAttack
+        }
+        switch (r)
+        {
+            case BehaveResult.Success: Reset0(agent, sender, data); return BehaveResult.Success;
+            case BehaveResult.Failure: Reset0(agent, sender, data); return BehaveResult.Failure;
+        }
+        init0 = false;
+        return BehaveResult.Running;
+    }
+    protected override void Reset0(IAgent agent, Tree sender, object data)
+    {
+        if (!rst0) { return; }
+        init0 = true; idx0 = 0; Reset1(agent, sender, data); Reset2(agent, sender, data);
+        rst0 = false;
+    }
+
+    //Reference EPIC.ShivaSpecialAttack
+    private readonly Tree ref1;
+    private bool rst1;
+    private BehaveResult Tick1(IAgent agent, Tree sender, object data)
+    {
+        rst1 = true;
+        BehaveResult r = ref1.Tick(agent, sender, data);
+        if (r != BehaveResult.Running) { Reset1(agent, sender, data); }
+        return r;
+    }
+    private void Reset1(IAgent agent, Tree sender, object data)
+    {
+        if (!rst1) { return; }
+        ref1.Reset(agent, sender, data);
+        rst1 = false;
+    }
+
+    //Reference EPIC.ShivaAttack
+    private readonly Tree ref2;
+    private bool rst2;
+    private BehaveResult Tick2(IAgent agent, Tree sender, object data)
+    {
+        rst2 = true;
+        BehaveResult r = ref2.Tick(agent, sender, data);
+        if (r != BehaveResult.Running) { Reset2(agent, sender, data); }
+        return r;
+    }
+    private void Reset2(IAgent agent, Tree sender, object data)
+    {
+        if (!rst2) { return; }
+        ref2.Reset(agent, sender, data);
+        rst2 = false;
+    }
+}
