@@ -1521,14 +1521,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         if ((target != null))
         {
             Type type = target.GetType();
-            MethodInfo temp_0 = type.GetMethod("InitStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_00 = type.GetMethod("InitStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_00 = temp_0;
             bool init_AIFStartAnimation = false;
             // A method with the right name and parameters but the wrong return type is ignored as
             // if it were absent. Init and Tick must return BehaveResult.
@@ -1537,14 +1536,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_00 = null;
             }
-            MethodInfo temp_1 = type.GetMethod("TickStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_01 = type.GetMethod("TickStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_01 = temp_1;
             bool init_ATFStartAnimation = false;
             bool prop_ATFStartAnimation = false;
             if (((method_01 == null) 
@@ -1552,14 +1550,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_01 = null;
             }
-            MethodInfo temp_2 = type.GetMethod("ResetStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_02 = type.GetMethod("ResetStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_02 = temp_2;
             bool init_ARFStartAnimation = false;
             bool prop_ARFStartAnimation = false;
             // Reset methods are accepted only if they return void.
@@ -1675,28 +1672,26 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo temp_3 = type.GetMethod("InitAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_03 = type.GetMethod("InitAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_03 = temp_3;
             bool init_AIFAttack = false;
             if (((method_03 == null) 
                         || (method_03.ReturnType != typeof(BehaveResult))))
             {
                 method_03 = null;
             }
-            MethodInfo temp_4 = type.GetMethod("TickAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_04 = type.GetMethod("TickAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_04 = temp_4;
             bool init_ATFAttack = false;
             bool prop_ATFAttack = false;
             if (((method_04 == null) 
@@ -1704,14 +1699,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_04 = null;
             }
-            MethodInfo temp_5 = type.GetMethod("ResetAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_05 = type.GetMethod("ResetAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_05 = temp_5;
             bool init_ARFAttack = false;
             bool prop_ARFAttack = false;
             if (((method_05 == null) 
@@ -1817,28 +1811,26 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo temp_6 = type.GetMethod("InitSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_06 = type.GetMethod("InitSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_06 = temp_6;
             bool init_AIFSpawnChild = false;
             if (((method_06 == null) 
                         || (method_06.ReturnType != typeof(BehaveResult))))
             {
                 method_06 = null;
             }
-            MethodInfo temp_7 = type.GetMethod("TickSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_07 = type.GetMethod("TickSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_07 = temp_7;
             bool init_ATFSpawnChild = false;
             bool prop_ATFSpawnChild = false;
             if (((method_07 == null) 
@@ -1846,14 +1838,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_07 = null;
             }
-            MethodInfo temp_8 = type.GetMethod("ResetSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_08 = type.GetMethod("ResetSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_08 = temp_8;
             bool init_ARFSpawnChild = false;
             bool prop_ARFSpawnChild = false;
             if (((method_08 == null) 
@@ -1959,28 +1950,26 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo temp_9 = type.GetMethod("InitLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_09 = type.GetMethod("InitLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_09 = temp_9;
             bool init_AIFLookAtTarget = false;
             if (((method_09 == null) 
                         || (method_09.ReturnType != typeof(BehaveResult))))
             {
                 method_09 = null;
             }
-            MethodInfo temp_10 = type.GetMethod("TickLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_10 = type.GetMethod("TickLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_10 = temp_10;
             bool init_ATFLookAtTarget = false;
             bool prop_ATFLookAtTarget = false;
             if (((method_10 == null) 
@@ -1988,14 +1977,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_10 = null;
             }
-            MethodInfo temp_11 = type.GetMethod("ResetLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_11 = type.GetMethod("ResetLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_11 = temp_11;
             bool init_ARFLookAtTarget = false;
             bool prop_ARFLookAtTarget = false;
             if (((method_11 == null) 
@@ -2101,28 +2089,26 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo temp_12 = type.GetMethod("InitJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_12 = type.GetMethod("InitJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_12 = temp_12;
             bool init_AIFJumpTowardTarget = false;
             if (((method_12 == null) 
                         || (method_12.ReturnType != typeof(BehaveResult))))
             {
                 method_12 = null;
             }
-            MethodInfo temp_13 = type.GetMethod("TickJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_13 = type.GetMethod("TickJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_13 = temp_13;
             bool init_ATFJumpTowardTarget = false;
             bool prop_ATFJumpTowardTarget = false;
             if (((method_13 == null) 
@@ -2130,14 +2116,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_13 = null;
             }
-            MethodInfo temp_14 = type.GetMethod("ResetJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_14 = type.GetMethod("ResetJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_14 = temp_14;
             bool init_ARFJumpTowardTarget = false;
             bool prop_ARFJumpTowardTarget = false;
             if (((method_14 == null) 
@@ -2243,28 +2228,26 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo temp_15 = type.GetMethod("InitDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_15 = type.GetMethod("InitDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_15 = temp_15;
             bool init_DIFDuration = false;
             if (((method_15 == null) 
                         || (method_15.ReturnType != typeof(BehaveResult))))
             {
                 method_15 = null;
             }
-            MethodInfo temp_16 = type.GetMethod("TickDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_16 = type.GetMethod("TickDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_16 = temp_16;
             bool init_DTFDuration = false;
             bool prop_DTFDuration = false;
             if (((method_16 == null) 
@@ -2272,14 +2255,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_16 = null;
             }
-            MethodInfo temp_17 = type.GetMethod("ResetDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_17 = type.GetMethod("ResetDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_17 = temp_17;
             bool init_DRFDuration = false;
             bool prop_DRFDuration = false;
             if (((method_17 == null) 
@@ -2385,28 +2367,26 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo temp_18 = type.GetMethod("InitIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_18 = type.GetMethod("InitIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_18 = temp_18;
             bool init_DIFIfRandom = false;
             if (((method_18 == null) 
                         || (method_18.ReturnType != typeof(BehaveResult))))
             {
                 method_18 = null;
             }
-            MethodInfo temp_19 = type.GetMethod("TickIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_19 = type.GetMethod("TickIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_19 = temp_19;
             bool init_DTFIfRandom = false;
             bool prop_DTFIfRandom = false;
             if (((method_19 == null) 
@@ -2414,14 +2394,13 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_19 = null;
             }
-            MethodInfo temp_20 = type.GetMethod("ResetIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
+            MethodInfo method_20 = type.GetMethod("ResetIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
                             | BindingFlags.InvokeMethod))), null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            MethodInfo method_20 = temp_20;
             bool init_DRFIfRandom = false;
             bool prop_DRFIfRandom = false;
             if (((method_20 == null) 
@@ -2971,8 +2950,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         // LastTickedDecorator is set on the sender, which also updates the sender's LastTicked
         // value.
         sender.LastTickedDecorator = 19;
-        BehaveResult tempR13 = tempR12;
-        switch (tempR13)
+        switch (tempR12)
         {
             case BehaveResult.Success:
                 // While the decorator reports Success, the child's own result decides the outcome.
@@ -3034,8 +3012,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         this.rst9 = true;
         BehaveResult tempR14 = sender.TickAgent(agent, 19, this.init9, sender, string.Empty, 0.8f, data);
         sender.LastTickedDecorator = 19;
-        BehaveResult tempR15 = tempR14;
-        switch (tempR15)
+        switch (tempR14)
         {
             case BehaveResult.Success:
                 switch (this.Tick2(agent, sender, data))
@@ -3090,8 +3067,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         this.rst10 = true;
         BehaveResult tempR16 = sender.TickAgent(agent, 24, this.init10, sender, string.Empty, 0.5f, data);
         sender.LastTickedDecorator = 24;
-        BehaveResult tempR17 = tempR16;
-        switch (tempR17)
+        switch (tempR16)
         {
             case BehaveResult.Success:
                 switch (this.Tick11(agent, sender, data))
