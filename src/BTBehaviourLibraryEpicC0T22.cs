@@ -1521,8 +1521,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         if ((target != null))
         {
             Type type = target.GetType();
-            MethodInfo method_00 = type.GetMethod("InitStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_00 = type.GetMethod("InitStartAnimationAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1536,8 +1535,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_00 = null;
             }
-            MethodInfo method_01 = type.GetMethod("TickStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_01 = type.GetMethod("TickStartAnimationAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1550,8 +1548,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_01 = null;
             }
-            MethodInfo method_02 = type.GetMethod("ResetStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_02 = type.GetMethod("ResetStartAnimationAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1567,8 +1564,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_00 == null))
             {
-                method_00 = type.GetMethod("InitStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_00 = type.GetMethod("InitStartAnimationAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_00 == null) 
                             || (method_00.ReturnType != typeof(BehaveResult))))
@@ -1581,8 +1577,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_01 == null))
             {
-                method_01 = type.GetMethod("TickStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_01 = type.GetMethod("TickStartAnimationAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_01 == null) 
                             || (method_01.ReturnType != typeof(BehaveResult))))
@@ -1593,8 +1588,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_02 == null))
             {
-                method_02 = type.GetMethod("ResetStartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_02 = type.GetMethod("ResetStartAnimationAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_02 == null) 
                             || (method_02.ReturnType != typeof(void))))
@@ -1606,8 +1600,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             // The property is only looked up with type BehaveResult and no index parameters. Its
             // getter stands in for a missing tick method and its setter for a missing reset
             // method. There is no property fallback for init.
-            PropertyInfo property_0 = type.GetProperty("StartAnimationAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, typeof(BehaveResult), new Type[0], null);
+            PropertyInfo property_0 = type.GetProperty("StartAnimationAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_0 != null))
             {
                 if ((method_01 == null))
@@ -1672,8 +1665,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo method_03 = type.GetMethod("InitAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_03 = type.GetMethod("InitAttackAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1685,8 +1677,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_03 = null;
             }
-            MethodInfo method_04 = type.GetMethod("TickAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_04 = type.GetMethod("TickAttackAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1699,8 +1690,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_04 = null;
             }
-            MethodInfo method_05 = type.GetMethod("ResetAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_05 = type.GetMethod("ResetAttackAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1715,8 +1705,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_03 == null))
             {
-                method_03 = type.GetMethod("InitAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_03 = type.GetMethod("InitAttackAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_03 == null) 
                             || (method_03.ReturnType != typeof(BehaveResult))))
@@ -1727,8 +1716,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_04 == null))
             {
-                method_04 = type.GetMethod("TickAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_04 = type.GetMethod("TickAttackAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_04 == null) 
                             || (method_04.ReturnType != typeof(BehaveResult))))
@@ -1739,8 +1727,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_05 == null))
             {
-                method_05 = type.GetMethod("ResetAttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_05 = type.GetMethod("ResetAttackAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_05 == null) 
                             || (method_05.ReturnType != typeof(void))))
@@ -1749,8 +1736,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 init_ARFAttack = (method_05 != null);
             }
-            PropertyInfo property_1 = type.GetProperty("AttackAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, typeof(BehaveResult), new Type[0], null);
+            PropertyInfo property_1 = type.GetProperty("AttackAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_1 != null))
             {
                 if ((method_04 == null))
@@ -1811,8 +1797,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo method_06 = type.GetMethod("InitSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_06 = type.GetMethod("InitSpawnChildAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1824,8 +1809,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_06 = null;
             }
-            MethodInfo method_07 = type.GetMethod("TickSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_07 = type.GetMethod("TickSpawnChildAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1838,8 +1822,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_07 = null;
             }
-            MethodInfo method_08 = type.GetMethod("ResetSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_08 = type.GetMethod("ResetSpawnChildAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1854,8 +1837,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_06 == null))
             {
-                method_06 = type.GetMethod("InitSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_06 = type.GetMethod("InitSpawnChildAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_06 == null) 
                             || (method_06.ReturnType != typeof(BehaveResult))))
@@ -1866,8 +1848,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_07 == null))
             {
-                method_07 = type.GetMethod("TickSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_07 = type.GetMethod("TickSpawnChildAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_07 == null) 
                             || (method_07.ReturnType != typeof(BehaveResult))))
@@ -1878,8 +1859,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_08 == null))
             {
-                method_08 = type.GetMethod("ResetSpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_08 = type.GetMethod("ResetSpawnChildAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_08 == null) 
                             || (method_08.ReturnType != typeof(void))))
@@ -1888,8 +1868,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 init_ARFSpawnChild = (method_08 != null);
             }
-            PropertyInfo property_2 = type.GetProperty("SpawnChildAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, typeof(BehaveResult), new Type[0], null);
+            PropertyInfo property_2 = type.GetProperty("SpawnChildAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_2 != null))
             {
                 if ((method_07 == null))
@@ -1950,8 +1929,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo method_09 = type.GetMethod("InitLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_09 = type.GetMethod("InitLookAtTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1963,8 +1941,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_09 = null;
             }
-            MethodInfo method_10 = type.GetMethod("TickLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_10 = type.GetMethod("TickLookAtTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1977,8 +1954,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_10 = null;
             }
-            MethodInfo method_11 = type.GetMethod("ResetLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_11 = type.GetMethod("ResetLookAtTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -1993,8 +1969,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_09 == null))
             {
-                method_09 = type.GetMethod("InitLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_09 = type.GetMethod("InitLookAtTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_09 == null) 
                             || (method_09.ReturnType != typeof(BehaveResult))))
@@ -2005,8 +1980,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_10 == null))
             {
-                method_10 = type.GetMethod("TickLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_10 = type.GetMethod("TickLookAtTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_10 == null) 
                             || (method_10.ReturnType != typeof(BehaveResult))))
@@ -2017,8 +1991,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_11 == null))
             {
-                method_11 = type.GetMethod("ResetLookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_11 = type.GetMethod("ResetLookAtTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_11 == null) 
                             || (method_11.ReturnType != typeof(void))))
@@ -2027,8 +2000,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 init_ARFLookAtTarget = (method_11 != null);
             }
-            PropertyInfo property_3 = type.GetProperty("LookAtTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, typeof(BehaveResult), new Type[0], null);
+            PropertyInfo property_3 = type.GetProperty("LookAtTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_3 != null))
             {
                 if ((method_10 == null))
@@ -2089,8 +2061,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo method_12 = type.GetMethod("InitJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_12 = type.GetMethod("InitJumpTowardTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2102,8 +2073,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_12 = null;
             }
-            MethodInfo method_13 = type.GetMethod("TickJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_13 = type.GetMethod("TickJumpTowardTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2116,8 +2086,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_13 = null;
             }
-            MethodInfo method_14 = type.GetMethod("ResetJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_14 = type.GetMethod("ResetJumpTowardTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2132,8 +2101,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_12 == null))
             {
-                method_12 = type.GetMethod("InitJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_12 = type.GetMethod("InitJumpTowardTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_12 == null) 
                             || (method_12.ReturnType != typeof(BehaveResult))))
@@ -2144,8 +2112,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_13 == null))
             {
-                method_13 = type.GetMethod("TickJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_13 = type.GetMethod("TickJumpTowardTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_13 == null) 
                             || (method_13.ReturnType != typeof(BehaveResult))))
@@ -2156,8 +2123,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_14 == null))
             {
-                method_14 = type.GetMethod("ResetJumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_14 = type.GetMethod("ResetJumpTowardTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_14 == null) 
                             || (method_14.ReturnType != typeof(void))))
@@ -2166,8 +2132,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 init_ARFJumpTowardTarget = (method_14 != null);
             }
-            PropertyInfo property_4 = type.GetProperty("JumpTowardTargetAction", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, typeof(BehaveResult), new Type[0], null);
+            PropertyInfo property_4 = type.GetProperty("JumpTowardTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_4 != null))
             {
                 if ((method_13 == null))
@@ -2228,8 +2193,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo method_15 = type.GetMethod("InitDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_15 = type.GetMethod("InitDurationDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2241,8 +2205,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_15 = null;
             }
-            MethodInfo method_16 = type.GetMethod("TickDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_16 = type.GetMethod("TickDurationDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2255,8 +2218,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_16 = null;
             }
-            MethodInfo method_17 = type.GetMethod("ResetDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_17 = type.GetMethod("ResetDurationDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2271,8 +2233,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_15 == null))
             {
-                method_15 = type.GetMethod("InitDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_15 = type.GetMethod("InitDurationDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_15 == null) 
                             || (method_15.ReturnType != typeof(BehaveResult))))
@@ -2283,8 +2244,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_16 == null))
             {
-                method_16 = type.GetMethod("TickDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_16 = type.GetMethod("TickDurationDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_16 == null) 
                             || (method_16.ReturnType != typeof(BehaveResult))))
@@ -2295,8 +2255,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_17 == null))
             {
-                method_17 = type.GetMethod("ResetDurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_17 = type.GetMethod("ResetDurationDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_17 == null) 
                             || (method_17.ReturnType != typeof(void))))
@@ -2305,8 +2264,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 init_DRFDuration = (method_17 != null);
             }
-            PropertyInfo property_5 = type.GetProperty("DurationDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, typeof(BehaveResult), new Type[0], null);
+            PropertyInfo property_5 = type.GetProperty("DurationDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_5 != null))
             {
                 if ((method_16 == null))
@@ -2367,8 +2325,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                     }
                 }
             }
-            MethodInfo method_18 = type.GetMethod("InitIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_18 = type.GetMethod("InitIfRandomDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2380,8 +2337,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_18 = null;
             }
-            MethodInfo method_19 = type.GetMethod("TickIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_19 = type.GetMethod("TickIfRandomDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2394,8 +2350,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             {
                 method_19 = null;
             }
-            MethodInfo method_20 = type.GetMethod("ResetIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, new Type[] {
+            MethodInfo method_20 = type.GetMethod("ResetIfRandomDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                         typeof(Tree),
                         typeof(string),
                         typeof(float),
@@ -2410,8 +2365,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_18 == null))
             {
-                method_18 = type.GetMethod("InitIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_18 = type.GetMethod("InitIfRandomDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_18 == null) 
                             || (method_18.ReturnType != typeof(BehaveResult))))
@@ -2422,8 +2376,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_19 == null))
             {
-                method_19 = type.GetMethod("TickIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_19 = type.GetMethod("TickIfRandomDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_19 == null) 
                             || (method_19.ReturnType != typeof(BehaveResult))))
@@ -2434,8 +2387,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_20 == null))
             {
-                method_20 = type.GetMethod("ResetIfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                                | BindingFlags.InvokeMethod))), null, new Type[] {
+                method_20 = type.GetMethod("ResetIfRandomDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, new Type[] {
                             typeof(Tree)}, null);
                 if (((method_20 == null) 
                             || (method_20.ReturnType != typeof(void))))
@@ -2444,8 +2396,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 init_DRFIfRandom = (method_20 != null);
             }
-            PropertyInfo property_6 = type.GetProperty("IfRandomDecorator", ((BindingFlags)(((BindingFlags.Instance | BindingFlags.Public) 
-                            | BindingFlags.InvokeMethod))), null, typeof(BehaveResult), new Type[0], null);
+            PropertyInfo property_6 = type.GetProperty("IfRandomDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_6 != null))
             {
                 if ((method_19 == null))
