@@ -1527,7 +1527,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_AIFStartAnimation = false;
+            bool short_AIFStartAnimation = false;
             // A method with the right name and parameters but the wrong return type is ignored as
             // if it were absent. Init and Tick must return BehaveResult.
             if (((method_00 == null) 
@@ -1541,7 +1541,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ATFStartAnimation = false;
+            bool short_ATFStartAnimation = false;
             bool prop_ATFStartAnimation = false;
             if (((method_01 == null) 
                         || (method_01.ReturnType != typeof(BehaveResult))))
@@ -1554,7 +1554,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ARFStartAnimation = false;
+            bool short_ARFStartAnimation = false;
             bool prop_ARFStartAnimation = false;
             // Reset methods are accepted only if they return void.
             if (((method_02 == null) 
@@ -1571,9 +1571,9 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_00 = null;
                 }
-                // The init_ flag records that the Tree-only signature was found, so the delegate
+                // The short_ flag records that the Tree-only signature was found, so the delegate
                 // is created as the short type further down.
-                init_AIFStartAnimation = (method_00 != null);
+                short_AIFStartAnimation = (method_00 != null);
             }
             if ((method_01 == null))
             {
@@ -1584,7 +1584,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_01 = null;
                 }
-                init_ATFStartAnimation = (method_01 != null);
+                short_ATFStartAnimation = (method_01 != null);
             }
             if ((method_02 == null))
             {
@@ -1595,7 +1595,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_02 = null;
                 }
-                init_ARFStartAnimation = (method_02 != null);
+                short_ARFStartAnimation = (method_02 != null);
             }
             // The property is only looked up with type BehaveResult and no index parameters. Its
             // getter stands in for a missing tick method and its setter for a missing reset
@@ -1618,7 +1618,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_00 != null))
             {
-                if (init_AIFStartAnimation)
+                if (short_AIFStartAnimation)
                 {
                     // The delegate type must match the signature that was found. Otherwise
                     // Delegate.CreateDelegate throws for a mismatched method.
@@ -1637,7 +1637,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ATFStartAnimation)
+                    if (short_ATFStartAnimation)
                     {
                         this.SetTickForward(1, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_01))));
                     }
@@ -1655,7 +1655,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ARFStartAnimation)
+                    if (short_ARFStartAnimation)
                     {
                         this.SetResetForward(1, ((ResetForwardShort)(Delegate.CreateDelegate(typeof(ResetForwardShort), target, method_02))));
                     }
@@ -1671,7 +1671,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_AIFAttack = false;
+            bool short_AIFAttack = false;
             if (((method_03 == null) 
                         || (method_03.ReturnType != typeof(BehaveResult))))
             {
@@ -1683,7 +1683,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ATFAttack = false;
+            bool short_ATFAttack = false;
             bool prop_ATFAttack = false;
             if (((method_04 == null) 
                         || (method_04.ReturnType != typeof(BehaveResult))))
@@ -1696,7 +1696,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ARFAttack = false;
+            bool short_ARFAttack = false;
             bool prop_ARFAttack = false;
             if (((method_05 == null) 
                         || (method_05.ReturnType != typeof(void))))
@@ -1712,7 +1712,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_03 = null;
                 }
-                init_AIFAttack = (method_03 != null);
+                short_AIFAttack = (method_03 != null);
             }
             if ((method_04 == null))
             {
@@ -1723,7 +1723,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_04 = null;
                 }
-                init_ATFAttack = (method_04 != null);
+                short_ATFAttack = (method_04 != null);
             }
             if ((method_05 == null))
             {
@@ -1734,7 +1734,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_05 = null;
                 }
-                init_ARFAttack = (method_05 != null);
+                short_ARFAttack = (method_05 != null);
             }
             PropertyInfo property_1 = type.GetProperty("AttackAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_1 != null))
@@ -1752,7 +1752,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_03 != null))
             {
-                if (init_AIFAttack)
+                if (short_AIFAttack)
                 {
                     this.SetInitForward(6, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_03))));
                 }
@@ -1769,7 +1769,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ATFAttack)
+                    if (short_ATFAttack)
                     {
                         this.SetTickForward(6, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_04))));
                     }
@@ -1787,7 +1787,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ARFAttack)
+                    if (short_ARFAttack)
                     {
                         this.SetResetForward(6, ((ResetForwardShort)(Delegate.CreateDelegate(typeof(ResetForwardShort), target, method_05))));
                     }
@@ -1803,7 +1803,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_AIFSpawnChild = false;
+            bool short_AIFSpawnChild = false;
             if (((method_06 == null) 
                         || (method_06.ReturnType != typeof(BehaveResult))))
             {
@@ -1815,7 +1815,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ATFSpawnChild = false;
+            bool short_ATFSpawnChild = false;
             bool prop_ATFSpawnChild = false;
             if (((method_07 == null) 
                         || (method_07.ReturnType != typeof(BehaveResult))))
@@ -1828,7 +1828,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ARFSpawnChild = false;
+            bool short_ARFSpawnChild = false;
             bool prop_ARFSpawnChild = false;
             if (((method_08 == null) 
                         || (method_08.ReturnType != typeof(void))))
@@ -1844,7 +1844,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_06 = null;
                 }
-                init_AIFSpawnChild = (method_06 != null);
+                short_AIFSpawnChild = (method_06 != null);
             }
             if ((method_07 == null))
             {
@@ -1855,7 +1855,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_07 = null;
                 }
-                init_ATFSpawnChild = (method_07 != null);
+                short_ATFSpawnChild = (method_07 != null);
             }
             if ((method_08 == null))
             {
@@ -1866,7 +1866,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_08 = null;
                 }
-                init_ARFSpawnChild = (method_08 != null);
+                short_ARFSpawnChild = (method_08 != null);
             }
             PropertyInfo property_2 = type.GetProperty("SpawnChildAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_2 != null))
@@ -1884,7 +1884,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_06 != null))
             {
-                if (init_AIFSpawnChild)
+                if (short_AIFSpawnChild)
                 {
                     this.SetInitForward(13, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_06))));
                 }
@@ -1901,7 +1901,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ATFSpawnChild)
+                    if (short_ATFSpawnChild)
                     {
                         this.SetTickForward(13, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_07))));
                     }
@@ -1919,7 +1919,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ARFSpawnChild)
+                    if (short_ARFSpawnChild)
                     {
                         this.SetResetForward(13, ((ResetForwardShort)(Delegate.CreateDelegate(typeof(ResetForwardShort), target, method_08))));
                     }
@@ -1935,7 +1935,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_AIFLookAtTarget = false;
+            bool short_AIFLookAtTarget = false;
             if (((method_09 == null) 
                         || (method_09.ReturnType != typeof(BehaveResult))))
             {
@@ -1947,7 +1947,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ATFLookAtTarget = false;
+            bool short_ATFLookAtTarget = false;
             bool prop_ATFLookAtTarget = false;
             if (((method_10 == null) 
                         || (method_10.ReturnType != typeof(BehaveResult))))
@@ -1960,7 +1960,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ARFLookAtTarget = false;
+            bool short_ARFLookAtTarget = false;
             bool prop_ARFLookAtTarget = false;
             if (((method_11 == null) 
                         || (method_11.ReturnType != typeof(void))))
@@ -1976,7 +1976,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_09 = null;
                 }
-                init_AIFLookAtTarget = (method_09 != null);
+                short_AIFLookAtTarget = (method_09 != null);
             }
             if ((method_10 == null))
             {
@@ -1987,7 +1987,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_10 = null;
                 }
-                init_ATFLookAtTarget = (method_10 != null);
+                short_ATFLookAtTarget = (method_10 != null);
             }
             if ((method_11 == null))
             {
@@ -1998,7 +1998,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_11 = null;
                 }
-                init_ARFLookAtTarget = (method_11 != null);
+                short_ARFLookAtTarget = (method_11 != null);
             }
             PropertyInfo property_3 = type.GetProperty("LookAtTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_3 != null))
@@ -2016,7 +2016,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_09 != null))
             {
-                if (init_AIFLookAtTarget)
+                if (short_AIFLookAtTarget)
                 {
                     this.SetInitForward(14, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_09))));
                 }
@@ -2033,7 +2033,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ATFLookAtTarget)
+                    if (short_ATFLookAtTarget)
                     {
                         this.SetTickForward(14, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_10))));
                     }
@@ -2051,7 +2051,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ARFLookAtTarget)
+                    if (short_ARFLookAtTarget)
                     {
                         this.SetResetForward(14, ((ResetForwardShort)(Delegate.CreateDelegate(typeof(ResetForwardShort), target, method_11))));
                     }
@@ -2067,7 +2067,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_AIFJumpTowardTarget = false;
+            bool short_AIFJumpTowardTarget = false;
             if (((method_12 == null) 
                         || (method_12.ReturnType != typeof(BehaveResult))))
             {
@@ -2079,7 +2079,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ATFJumpTowardTarget = false;
+            bool short_ATFJumpTowardTarget = false;
             bool prop_ATFJumpTowardTarget = false;
             if (((method_13 == null) 
                         || (method_13.ReturnType != typeof(BehaveResult))))
@@ -2092,7 +2092,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_ARFJumpTowardTarget = false;
+            bool short_ARFJumpTowardTarget = false;
             bool prop_ARFJumpTowardTarget = false;
             if (((method_14 == null) 
                         || (method_14.ReturnType != typeof(void))))
@@ -2108,7 +2108,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_12 = null;
                 }
-                init_AIFJumpTowardTarget = (method_12 != null);
+                short_AIFJumpTowardTarget = (method_12 != null);
             }
             if ((method_13 == null))
             {
@@ -2119,7 +2119,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_13 = null;
                 }
-                init_ATFJumpTowardTarget = (method_13 != null);
+                short_ATFJumpTowardTarget = (method_13 != null);
             }
             if ((method_14 == null))
             {
@@ -2130,7 +2130,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_14 = null;
                 }
-                init_ARFJumpTowardTarget = (method_14 != null);
+                short_ARFJumpTowardTarget = (method_14 != null);
             }
             PropertyInfo property_4 = type.GetProperty("JumpTowardTargetAction", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_4 != null))
@@ -2148,7 +2148,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_12 != null))
             {
-                if (init_AIFJumpTowardTarget)
+                if (short_AIFJumpTowardTarget)
                 {
                     this.SetInitForward(15, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_12))));
                 }
@@ -2165,7 +2165,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ATFJumpTowardTarget)
+                    if (short_ATFJumpTowardTarget)
                     {
                         this.SetTickForward(15, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_13))));
                     }
@@ -2183,7 +2183,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_ARFJumpTowardTarget)
+                    if (short_ARFJumpTowardTarget)
                     {
                         this.SetResetForward(15, ((ResetForwardShort)(Delegate.CreateDelegate(typeof(ResetForwardShort), target, method_14))));
                     }
@@ -2199,7 +2199,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_DIFDuration = false;
+            bool short_DIFDuration = false;
             if (((method_15 == null) 
                         || (method_15.ReturnType != typeof(BehaveResult))))
             {
@@ -2211,7 +2211,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_DTFDuration = false;
+            bool short_DTFDuration = false;
             bool prop_DTFDuration = false;
             if (((method_16 == null) 
                         || (method_16.ReturnType != typeof(BehaveResult))))
@@ -2224,7 +2224,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_DRFDuration = false;
+            bool short_DRFDuration = false;
             bool prop_DRFDuration = false;
             if (((method_17 == null) 
                         || (method_17.ReturnType != typeof(void))))
@@ -2240,7 +2240,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_15 = null;
                 }
-                init_DIFDuration = (method_15 != null);
+                short_DIFDuration = (method_15 != null);
             }
             if ((method_16 == null))
             {
@@ -2251,7 +2251,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_16 = null;
                 }
-                init_DTFDuration = (method_16 != null);
+                short_DTFDuration = (method_16 != null);
             }
             if ((method_17 == null))
             {
@@ -2262,7 +2262,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_17 = null;
                 }
-                init_DRFDuration = (method_17 != null);
+                short_DRFDuration = (method_17 != null);
             }
             PropertyInfo property_5 = type.GetProperty("DurationDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_5 != null))
@@ -2280,7 +2280,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_15 != null))
             {
-                if (init_DIFDuration)
+                if (short_DIFDuration)
                 {
                     this.SetInitForward(19, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_15))));
                 }
@@ -2297,7 +2297,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_DTFDuration)
+                    if (short_DTFDuration)
                     {
                         this.SetTickForward(19, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_16))));
                     }
@@ -2315,7 +2315,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_DRFDuration)
+                    if (short_DRFDuration)
                     {
                         this.SetResetForward(19, ((ResetForwardShort)(Delegate.CreateDelegate(typeof(ResetForwardShort), target, method_17))));
                     }
@@ -2331,7 +2331,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_DIFIfRandom = false;
+            bool short_DIFIfRandom = false;
             if (((method_18 == null) 
                         || (method_18.ReturnType != typeof(BehaveResult))))
             {
@@ -2343,7 +2343,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_DTFIfRandom = false;
+            bool short_DTFIfRandom = false;
             bool prop_DTFIfRandom = false;
             if (((method_19 == null) 
                         || (method_19.ReturnType != typeof(BehaveResult))))
@@ -2356,7 +2356,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                         typeof(float),
                         typeof(IAgent),
                         typeof(object)}, null);
-            bool init_DRFIfRandom = false;
+            bool short_DRFIfRandom = false;
             bool prop_DRFIfRandom = false;
             if (((method_20 == null) 
                         || (method_20.ReturnType != typeof(void))))
@@ -2372,7 +2372,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_18 = null;
                 }
-                init_DIFIfRandom = (method_18 != null);
+                short_DIFIfRandom = (method_18 != null);
             }
             if ((method_19 == null))
             {
@@ -2383,7 +2383,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_19 = null;
                 }
-                init_DTFIfRandom = (method_19 != null);
+                short_DTFIfRandom = (method_19 != null);
             }
             if ((method_20 == null))
             {
@@ -2394,7 +2394,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 {
                     method_20 = null;
                 }
-                init_DRFIfRandom = (method_20 != null);
+                short_DRFIfRandom = (method_20 != null);
             }
             PropertyInfo property_6 = type.GetProperty("IfRandomDecorator", BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, typeof(BehaveResult), new Type[0], null);
             if ((property_6 != null))
@@ -2412,7 +2412,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
             }
             if ((method_18 != null))
             {
-                if (init_DIFIfRandom)
+                if (short_DIFIfRandom)
                 {
                     this.SetInitForward(24, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_18))));
                 }
@@ -2429,7 +2429,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_DTFIfRandom)
+                    if (short_DTFIfRandom)
                     {
                         this.SetTickForward(24, ((TickForwardShort)(Delegate.CreateDelegate(typeof(TickForwardShort), target, method_19))));
                     }
@@ -2447,7 +2447,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 }
                 else
                 {
-                    if (init_DRFIfRandom)
+                    if (short_DRFIfRandom)
                     {
                         this.SetResetForward(24, ((ResetForwardShort)(Delegate.CreateDelegate(typeof(ResetForwardShort), target, method_20))));
                     }
