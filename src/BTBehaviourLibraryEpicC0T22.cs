@@ -2536,20 +2536,20 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         // Marks this node as touched, so Reset0 does real work only after the node has been ticked
         // at least once since its last reset.
         this.rst0 = true;
-        BehaveResult tempR0;
+        BehaveResult result;
         switch (this.idx0)
         {
             case 0:
-                tempR0 = this.Tick7(agent, sender, data);
+                result = this.Tick7(agent, sender, data);
                 break;
             case 1:
-                tempR0 = this.Tick5(agent, sender, data);
+                result = this.Tick5(agent, sender, data);
                 break;
             case 2:
-                tempR0 = this.Tick8(agent, sender, data);
+                result = this.Tick8(agent, sender, data);
                 break;
             case 3:
-                tempR0 = this.Tick10(agent, sender, data);
+                result = this.Tick10(agent, sender, data);
                 break;
             // An idx0 outside 0..3 ends the sequence as a success instead of throwing. The Success
             // branch below already resets before idx0 could get there.
@@ -2557,7 +2557,7 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
                 this.Reset0(agent, sender, data);
                 return BehaveResult.Success;
         }
-        switch (tempR0)
+        switch (result)
         {
             case BehaveResult.Success:
                 // A child's success advances by only one step and returns Running. Each call to
@@ -2607,18 +2607,18 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick1(IAgent agent, Tree sender, object data)
     {
         this.rst1 = true;
-        BehaveResult tempR1 = sender.TickAgent(agent, 6, this.init1, sender, string.Empty, 0f, data);
+        BehaveResult result = sender.TickAgent(agent, 6, this.init1, sender, string.Empty, 0f, data);
         sender.LastTickedAction = 6;
         // init1 stays false while the handler reports Running. The init handler in TickAgent
         // therefore runs only on the first tick of each attempt, not on every frame of a running
         // action.
-        this.init1 = (tempR1 != BehaveResult.Running);
-        if ((tempR1 == BehaveResult.Success))
+        this.init1 = (result != BehaveResult.Running);
+        if ((result == BehaveResult.Success))
         {
             this.Reset1(agent, sender, data);
             return BehaveResult.Success;
         }
-        if ((tempR1 == BehaveResult.Failure))
+        if ((result == BehaveResult.Failure))
         {
             this.Reset1(agent, sender, data);
             return BehaveResult.Failure;
@@ -2650,15 +2650,15 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         this.rst2 = true;
         // The string and float here must match the ones passed in Reset2. The handler sees the
         // same parameters on tick and on reset.
-        BehaveResult tempR2 = sender.TickAgent(agent, 15, this.init2, sender, "jump", 2f, data);
+        BehaveResult result = sender.TickAgent(agent, 15, this.init2, sender, "jump", 2f, data);
         sender.LastTickedAction = 15;
-        this.init2 = (tempR2 != BehaveResult.Running);
-        if ((tempR2 == BehaveResult.Success))
+        this.init2 = (result != BehaveResult.Running);
+        if ((result == BehaveResult.Success))
         {
             this.Reset2(agent, sender, data);
             return BehaveResult.Success;
         }
-        if ((tempR2 == BehaveResult.Failure))
+        if ((result == BehaveResult.Failure))
         {
             this.Reset2(agent, sender, data);
             return BehaveResult.Failure;
@@ -2684,15 +2684,15 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick3(IAgent agent, Tree sender, object data)
     {
         this.rst3 = true;
-        BehaveResult tempR3 = sender.TickAgent(agent, 1, this.init3, sender, "jump", 0f, data);
+        BehaveResult result = sender.TickAgent(agent, 1, this.init3, sender, "jump", 0f, data);
         sender.LastTickedAction = 1;
-        this.init3 = (tempR3 != BehaveResult.Running);
-        if ((tempR3 == BehaveResult.Success))
+        this.init3 = (result != BehaveResult.Running);
+        if ((result == BehaveResult.Success))
         {
             this.Reset3(agent, sender, data);
             return BehaveResult.Success;
         }
-        if ((tempR3 == BehaveResult.Failure))
+        if ((result == BehaveResult.Failure))
         {
             this.Reset3(agent, sender, data);
             return BehaveResult.Failure;
@@ -2718,15 +2718,15 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick4(IAgent agent, Tree sender, object data)
     {
         this.rst4 = true;
-        BehaveResult tempR4 = sender.TickAgent(agent, 1, this.init4, sender, "taunt", 0f, data);
+        BehaveResult result = sender.TickAgent(agent, 1, this.init4, sender, "taunt", 0f, data);
         sender.LastTickedAction = 1;
-        this.init4 = (tempR4 != BehaveResult.Running);
-        if ((tempR4 == BehaveResult.Success))
+        this.init4 = (result != BehaveResult.Running);
+        if ((result == BehaveResult.Success))
         {
             this.Reset4(agent, sender, data);
             return BehaveResult.Success;
         }
-        if ((tempR4 == BehaveResult.Failure))
+        if ((result == BehaveResult.Failure))
         {
             this.Reset4(agent, sender, data);
             return BehaveResult.Failure;
@@ -2752,15 +2752,15 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick5(IAgent agent, Tree sender, object data)
     {
         this.rst5 = true;
-        BehaveResult tempR5 = sender.TickAgent(agent, 13, this.init5, sender, "MobsPrefabs/Spider", 5f, data);
+        BehaveResult result = sender.TickAgent(agent, 13, this.init5, sender, "MobsPrefabs/Spider", 5f, data);
         sender.LastTickedAction = 13;
-        this.init5 = (tempR5 != BehaveResult.Running);
-        if ((tempR5 == BehaveResult.Success))
+        this.init5 = (result != BehaveResult.Running);
+        if ((result == BehaveResult.Success))
         {
             this.Reset5(agent, sender, data);
             return BehaveResult.Success;
         }
-        if ((tempR5 == BehaveResult.Failure))
+        if ((result == BehaveResult.Failure))
         {
             this.Reset5(agent, sender, data);
             return BehaveResult.Failure;
@@ -2786,15 +2786,15 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick6(IAgent agent, Tree sender, object data)
     {
         this.rst6 = true;
-        BehaveResult tempR7 = sender.TickAgent(agent, 14, this.init6, sender, string.Empty, 0.5f, data);
+        BehaveResult result = sender.TickAgent(agent, 14, this.init6, sender, string.Empty, 0.5f, data);
         sender.LastTickedAction = 14;
-        this.init6 = (tempR7 != BehaveResult.Running);
-        if ((tempR7 == BehaveResult.Success))
+        this.init6 = (result != BehaveResult.Running);
+        if ((result == BehaveResult.Success))
         {
             this.Reset6(agent, sender, data);
             return BehaveResult.Success;
         }
-        if ((tempR7 == BehaveResult.Failure))
+        if ((result == BehaveResult.Failure))
         {
             this.Reset6(agent, sender, data);
             return BehaveResult.Failure;
@@ -2824,10 +2824,10 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         {
             // The agent chooses between the priority entries 0 and 2. PriorityOutput1 maps to
             // child index 3 (Tick3, jump) and PriorityOutput2 maps to index 4 (Tick4, taunt).
-            BLBehaviourLibraryEpic.PriorityType tempR9 = ((BLBehaviourLibraryEpic.PriorityType)(agent.SelectTopPriority(sender, new int[] {
+            BLBehaviourLibraryEpic.PriorityType priority = ((BLBehaviourLibraryEpic.PriorityType)(agent.SelectTopPriority(sender, new int[] {
                             0,
                             2})));
-            switch (tempR9)
+            switch (priority)
             {
                 case BLBehaviourLibraryEpic.PriorityType.PriorityOutput1:
                     this.idx7 = 3;
@@ -2845,17 +2845,17 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
         }
         // Starts as Failure, so an idx7 other than 3 or 4 fails the selector instead of leaving
         // the result undefined.
-        BehaveResult tempR10 = BehaveResult.Failure;
+        BehaveResult result = BehaveResult.Failure;
         switch (this.idx7)
         {
             case 3:
-                tempR10 = this.Tick3(agent, sender, data);
+                result = this.Tick3(agent, sender, data);
                 break;
             case 4:
-                tempR10 = this.Tick4(agent, sender, data);
+                result = this.Tick4(agent, sender, data);
                 break;
         }
-        switch (tempR10)
+        switch (result)
         {
             case BehaveResult.Success:
                 this.Reset7(agent, sender, data);
@@ -2897,11 +2897,11 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick8(IAgent agent, Tree sender, object data)
     {
         this.rst8 = true;
-        BehaveResult tempR12 = sender.TickAgent(agent, 19, this.init8, sender, string.Empty, 0.5f, data);
+        BehaveResult result = sender.TickAgent(agent, 19, this.init8, sender, string.Empty, 0.5f, data);
         // LastTickedDecorator is set on the sender, which also updates the sender's LastTicked
         // value.
         sender.LastTickedDecorator = 19;
-        switch (tempR12)
+        switch (result)
         {
             case BehaveResult.Success:
                 // While the decorator reports Success, the child's own result decides the outcome.
@@ -2961,9 +2961,9 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick9(IAgent agent, Tree sender, object data)
     {
         this.rst9 = true;
-        BehaveResult tempR14 = sender.TickAgent(agent, 19, this.init9, sender, string.Empty, 0.8f, data);
+        BehaveResult result = sender.TickAgent(agent, 19, this.init9, sender, string.Empty, 0.8f, data);
         sender.LastTickedDecorator = 19;
-        switch (tempR14)
+        switch (result)
         {
             case BehaveResult.Success:
                 switch (this.Tick2(agent, sender, data))
@@ -3016,9 +3016,9 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick10(IAgent agent, Tree sender, object data)
     {
         this.rst10 = true;
-        BehaveResult tempR16 = sender.TickAgent(agent, 24, this.init10, sender, string.Empty, 0.5f, data);
+        BehaveResult result = sender.TickAgent(agent, 24, this.init10, sender, string.Empty, 0.5f, data);
         sender.LastTickedDecorator = 24;
-        switch (tempR16)
+        switch (result)
         {
             case BehaveResult.Success:
                 switch (this.Tick11(agent, sender, data))
@@ -3072,20 +3072,20 @@ public class BTBehaviourLibraryEpicC0T22 : Tree
     private BehaveResult Tick11(IAgent agent, Tree sender, object data)
     {
         this.rst11 = true;
-        BehaveResult tempR19;
+        BehaveResult result;
         switch (this.idx11)
         {
             case 0:
-                tempR19 = this.Tick9(agent, sender, data);
+                result = this.Tick9(agent, sender, data);
                 break;
             case 1:
-                tempR19 = this.Tick1(agent, sender, data);
+                result = this.Tick1(agent, sender, data);
                 break;
             default:
                 this.Reset11(agent, sender, data);
                 return BehaveResult.Success;
         }
-        switch (tempR19)
+        switch (result)
         {
             case BehaveResult.Success:
                 // After the jump succeeds, idx11 becomes 1 and the call returns Running, so the
