@@ -1132,7 +1132,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         rst1 = false;
     }
 
-    //Action FireLazerOnPosition
+    //Action LookAtTarget
     //14
     //
     //0.5
@@ -1157,7 +1157,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         rst2 = false;
     }
 
-    //Action Land
+    //Action JumpTowardTarget
     //15
     //Jump
     //2
@@ -1182,7 +1182,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         rst3 = false;
     }
 
-    //Action MeleeBasic
+    //Action Attack
     //6
     //
     //0
@@ -1253,7 +1253,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         switch (r)
         {
             case BehaveResult.Success:
-                switch (Tick2(agent, sender, data)) //FireLazerOnPosition
+                switch (Tick2(agent, sender, data)) //LookAtTarget
                 {
                     case BehaveResult.Success: Reset6(agent, sender, data); return BehaveResult.Success;
                     case BehaveResult.Failure: Reset6(agent, sender, data); return BehaveResult.Failure;
@@ -1269,7 +1269,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
             // finishes, only the child is reset, so it starts over on the next tick while the
             // decorator keeps the branch alive.
             default:
-                switch (Tick2(agent, sender, data)) //FireLazerOnPosition
+                switch (Tick2(agent, sender, data)) //LookAtTarget
                 {
                     case BehaveResult.Success: Reset2(agent, sender, data); break;
                     case BehaveResult.Failure: Reset2(agent, sender, data); break;
@@ -1284,7 +1284,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         init6 = true; sender.ResetAgent(agent, 19, sender, string.Empty, 0.5f, data);
         // Resetting the branch also resets its child, so an interrupted LookAtTarget does not
         // resume mid-way.
-        Reset2(agent, sender, data); //FireLazerOnPosition
+        Reset2(agent, sender, data); //LookAtTarget
         rst6 = false;
     }
 
@@ -1304,7 +1304,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         switch (r)
         {
             case BehaveResult.Success:
-                switch (Tick3(agent, sender, data)) //Land
+                switch (Tick3(agent, sender, data)) //JumpTowardTarget
                 {
                     case BehaveResult.Success: Reset7(agent, sender, data); return BehaveResult.Success;
                     case BehaveResult.Failure: Reset7(agent, sender, data); return BehaveResult.Failure;
@@ -1315,7 +1315,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
             // 0.8 instead of 0.5. The handler tells the two apart only by this parameter.
             case BehaveResult.Failure: Reset7(agent, sender, data); return BehaveResult.Success;
             default:
-                switch (Tick3(agent, sender, data)) //Land
+                switch (Tick3(agent, sender, data)) //JumpTowardTarget
                 {
                     case BehaveResult.Success: Reset3(agent, sender, data); break;
                     case BehaveResult.Failure: Reset3(agent, sender, data); break;
@@ -1328,7 +1328,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
     {
         if (!rst7) { return; }
         init7 = true; sender.ResetAgent(agent, 19, sender, string.Empty, 0.8f, data);
-        Reset3(agent, sender, data); //Land
+        Reset3(agent, sender, data); //JumpTowardTarget
         rst7 = false;
     }
 
@@ -1349,7 +1349,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         switch (r)
         {
             case BehaveResult.Success:
-                switch (Tick9(agent, sender, data)) //Chance0
+                switch (Tick9(agent, sender, data)) //Chance1
                 {
                     case BehaveResult.Success: Reset8(agent, sender, data); return BehaveResult.Success;
                     case BehaveResult.Failure: Reset8(agent, sender, data); return BehaveResult.Failure;
@@ -1360,7 +1360,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
             // Success, so the special attack still completes without the leap and strike.
             case BehaveResult.Failure: Reset8(agent, sender, data); return BehaveResult.Success;
             default:
-                switch (Tick9(agent, sender, data)) //Chance0
+                switch (Tick9(agent, sender, data)) //Chance1
                 {
                     case BehaveResult.Success: Reset9(agent, sender, data); break;
                     case BehaveResult.Failure: Reset9(agent, sender, data); break;
@@ -1375,7 +1375,7 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         init8 = true; sender.ResetAgent(agent, 24, sender, string.Empty, 0.5f, data);
         // Resetting Decoration0 cascades into Chance1 and from there into the jump branch and the
         // melee node.
-        Reset9(agent, sender, data); //Chance0
+        Reset9(agent, sender, data); //Chance1
         rst8 = false;
     }
 
@@ -1392,23 +1392,23 @@ public class BTBehaviourLibraryEpicC0T23 : Tree
         switch (idx9)
         {
             case 0: r = Tick7(agent, sender, data); break; //Decoration1
-            case 1: r = Tick4(agent, sender, data); break; //MeleeBasic
+            case 1: r = Tick4(agent, sender, data); break; //Attack
             default: Reset9(agent, sender, data); return BehaveResult.Success;
         }
         switch (r)
         {
             case BehaveResult.Success:
                 idx9++;
-                // Two steps: Decoration1 and then MeleeBasic. Reaching 2 means both succeeded, and
+                // Two steps: Decoration1 and then Attack. Reaching 2 means both succeeded, and
                 // the sequence resets so it can run again.
                 if (idx9 >= 2) { Reset9(agent, sender, data); return BehaveResult.Success; }
                 else
                 {
                     // After Decoration1 (index 0) succeeds, idx9 is 1. That hits the default case,
-                    // so MeleeBasic starts on the next tick, not in the same one as the jump.
+                    // so Attack starts on the next tick, not in the same one as the jump.
                     switch (idx9 - 1)
                     {
-                        case 1: return Tick9(agent, sender, data); //MeleeBasic
+                        case 1: return Tick9(agent, sender, data); //Attack
                         default: return BehaveResult.Running;
                     }
                 }
