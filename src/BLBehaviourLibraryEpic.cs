@@ -258,13 +258,13 @@ public class BLBehaviourLibraryEpic
   {
     // The range 1..16 matches ActionType, Unknown included; adding an action value without
     // widening this bound makes IsAction return false for it.
-    return 1 <= id && id <= 16;
+    return (int)ActionType.StartAnimation <= id && id <= (int)ActionType.Unknown;
   }
   public static bool IsDecorator(int id)
   {
     // Decorator ids start at 17, right after the last action id, so action and decorator values
     // never overlap and one int id can be classed without knowing its enum. The bound 25 includes
     // DecoratorType.Unknown.
-    return 17 <= id && id <= 25;
+    return (int)DecoratorType.WhileAlive <= id && id <= (int)DecoratorType.Unknown;
   }
 }
