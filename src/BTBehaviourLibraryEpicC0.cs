@@ -192,7 +192,7 @@ public abstract class BTBehaviourLibraryEpicC0 : Tree
         System.Type typ = target.GetType();
         System.Type[] full = new System.Type[]{typeof(Tree), typeof(string), typeof(float), typeof(IAgent), typeof(object)};
         System.Type[] shortForm = new System.Type[]{typeof(Tree)};
-        for (int id = 1; id <= 25; id++)
+        for (int id = (int)BLBehaviourLibraryEpic.ActionType.StartAnimation; id <= (int)BLBehaviourLibraryEpic.DecoratorType.Unknown; id++)
         {
             string name = BLBehaviourLibraryEpic.IsAction(id) ? (BLBehaviourLibraryEpic.ActionType)id + "Action" : (BLBehaviourLibraryEpic.DecoratorType)id + "Decorator";
             bool shortInit = false, shortTick = false, shortReset = false, directPropertyTick = false, directPropertyReset = false;
