@@ -256,8 +256,8 @@ public class BLBehaviourLibraryEpic
   }
   public static bool IsAction(int id)
   {
-    // The range 1..16 matches ActionType, Unknown included; adding an action value without
-    // widening this bound makes IsAction return false for it.
+    // The range 1..16 matches ActionType, Unknown included; an action value numbered past
+    // Unknown falls outside it, and IsAction returns false for it.
     return (int)ActionType.StartAnimation <= id && id <= (int)ActionType.Unknown;
   }
   public static bool IsDecorator(int id)
